@@ -1,0 +1,54 @@
+using System;
+
+namespace Now.Entities
+{
+    public class DailyPartPoint
+    {
+        public int hour
+        {
+            get;
+            set;
+        }
+        public int min
+        {
+            get;
+            set;
+        }
+        public int sec
+        {
+            get;
+            set;
+        }
+        public int Value
+        {
+            get;
+            set;
+        }
+
+        public DailyPartPoint()
+        {
+        }
+
+        /// <summary>
+        /// h is read as hhmm, so 1345 gives hour 13 and min 45. The cast truncates v toward zero,
+        /// so 12.9 becomes 12.
+        /// </summary>
+        public DailyPartPoint(int h, decimal v)
+        {
+            hour = h / 100;
+            min = h - (hour * 100);
+            Value = (int)v;
+        }
+
+        /// <summary>
+        /// Only the time of day is kept. Value stays 0.
+        /// </summary>
+        public DailyPartPoint(DateTime dt)
+        {
+            hour = dt.Hour;
+            min = dt.Minute;
+            sec = dt.Second;
+        }
+
+    }
+}
