@@ -88,9 +88,6 @@ namespace Now.Entities
                 var hashCode = PerHour.GetHashCode();
                 hashCode = (hashCode * 397) ^ PerMinute.GetHashCode();
                 hashCode = (hashCode * 397) ^ PerDay.GetHashCode();
-                // Now is hashed although Equals ignores it, so two equal instances with different
-                // Now values can hash differently.
-                hashCode = (hashCode * 397) ^ Now.GetHashCode();
                 return hashCode;
             }
         }
