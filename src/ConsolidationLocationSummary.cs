@@ -56,9 +56,7 @@ namespace Now.Entities
 		public int CompareTo(object obj)
 		{
 			// A non-matching type becomes null here, so this returns 1 instead of throwing.
-			var oks = obj as ConsolidationLocationSummary;
-
-			return CompareTo(oks);
+			return CompareTo(obj as ConsolidationLocationSummary);
 		}
 
 		public override bool Equals(object obj)

@@ -28,8 +28,7 @@ namespace Now.Entities
 		public int CompareTo(object obj)
 		{
 			// A non-matching type becomes null here, so this returns 1 instead of throwing.
-			var fs = obj as DistributionCenterSummary;
-			return CompareTo(fs);
+			return CompareTo(obj as DistributionCenterSummary);
 		}
 
 		public int CompareTo(DistributionCenterSummary other)

@@ -46,10 +46,9 @@ namespace Now.Entities
 
         public int CompareTo(object obj)
         {
-            RevenueNow other = obj as RevenueNow;
             // A non-RevenueNow argument becomes null here, so it sorts before this instance
             // instead of throwing.
-            return CompareTo(other);
+            return CompareTo(obj as RevenueNow);
         }
 
         public int CompareTo(RevenueNow other)

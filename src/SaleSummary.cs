@@ -31,9 +31,8 @@ namespace Now.Entities
 
         public int CompareTo(object obj)
         {
-            SaleSummary other = obj as SaleSummary;
             // Any argument that is not a SaleSummary is treated as null and compares as smaller.
-            return CompareTo(other);
+            return CompareTo(obj as SaleSummary);
         }
 
         public override bool Equals(object obj)
