@@ -30,14 +30,14 @@ namespace Now.Entities
         }
 
         /// <summary>
-        /// h is read as hhmm, so 1345 gives hour 13 and min 45. The cast truncates v toward zero,
-        /// so 12.9 becomes 12.
+        /// The time is read as hhmm, so 1345 gives hour 13 and min 45. The cast truncates the value
+        /// toward zero, so 12.9 becomes 12.
         /// </summary>
-        public DailyPartPoint(int h, decimal v)
+        public DailyPartPoint(int time, decimal value)
         {
-            hour = h / 100;
-            min = h - (hour * 100);
-            Value = (int)v;
+            hour = time / 100;
+            min = time - (hour * 100);
+            Value = (int)value;
         }
 
         /// <summary>

@@ -113,8 +113,8 @@ namespace Now.Entities
 			for (int i = 0; i < serviceModel.Endpoints.Count; i++)
 			{
 				if (sb.Length != 0) sb.Append(" , ");
-				var end = serviceModel.Endpoints[i];
-				sb.AppendFormat("<i> {0} </i>: \"{1}\"", end.Name, end.Address);
+				var endpoint = serviceModel.Endpoints[i];
+				sb.AppendFormat("<i> {0} </i>: \"{1}\"", endpoint.Name, endpoint.Address);
 			}
 			return sb.ToString();
 		}
@@ -124,15 +124,15 @@ namespace Now.Entities
 			var db = ApacConfig.ConnectionStrings.MeasureDB();
 			// Keeps the text after the last '=' with trailing ';' removed, e.g. "...;Initial
 			// Catalog=Sales;" gives "Sales". Throws if the connection string is missing.
-			var s = db.Substring(db.LastIndexOf("=", StringComparison.Ordinal) + 1).TrimEnd(';');
+			var database = db.Substring(db.LastIndexOf("=", StringComparison.Ordinal) + 1).TrimEnd(';');
 			var serviceUrls = GetAllServiceUrls();
 			// The endpoint list is included only when at least one client endpoint exists.
 			return (serviceUrls.IsNotNullOrEmpty())
 				? "<i>DataBase: </i><b>\"{0}\"</b>, {1}, <i>LoginServiceUrl</i>: \"{2}\"".F(
-					s, GetAllServiceUrls()
+					database, GetAllServiceUrls()
 					, ApacSaleAuthenticationAppSettings.LoginServiceUrl(ApacConfig.AppSettings))
 				: "<i>DataBase: </i><b>\"{0}\"</b>, <i>LoginServiceUrl</i>: \"{1}\"".F(
-					s
+					database
 					, ApacSaleAuthenticationAppSettings.LoginServiceUrl(ApacConfig.AppSettings));
 		}
 

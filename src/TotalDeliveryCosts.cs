@@ -168,10 +168,10 @@ namespace Now.Entities
         public override bool Equals(object obj) {
             // An object that is not a TotalDeliveryCosts becomes null through the as-cast, so
             // Equals returns false for it.
-            var b = obj as TotalDeliveryCosts;
-            if (b == null) return false;
+            var other = obj as TotalDeliveryCosts;
+            if (other == null) return false;
 
-            return this == b;
+            return this == other;
         }
 
     }
