@@ -2,8 +2,6 @@ using System.Collections.Generic;
 
 namespace Now.Entities
 {
-    using Now.Entities;
-
     /// <summary>
     /// Combined dashboard payload; the constructor fills every property so consumers start with
     /// empty values, never null.
