@@ -129,7 +129,7 @@ namespace Now.Entities
 			// The endpoint list is included only when at least one client endpoint exists.
 			return (serviceUrls.IsNotNullOrEmpty())
 				? "<i>DataBase: </i><b>\"{0}\"</b>, {1}, <i>LoginServiceUrl</i>: \"{2}\"".F(
-					database, GetAllServiceUrls()
+					database, serviceUrls
 					, ApacSaleAuthenticationAppSettings.LoginServiceUrl(ApacConfig.AppSettings))
 				: "<i>DataBase: </i><b>\"{0}\"</b>, <i>LoginServiceUrl</i>: \"{1}\"".F(
 					database
